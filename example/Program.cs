@@ -1,4 +1,4 @@
-// Anfitrión de consola: hace la parte de Unity (escenas, cuadros, teclas y fin de los sonidos).
+// Anfitrión de consola: hace la parte de Unity (escenas, cuadros, teclas, sonidos).
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -8,13 +8,12 @@ var escena = args.Length > 0 ? args[0] : "Menu";
 while (escena != null)
 {
     Escenas.Cargar(escena);
-    escena = null;
     string linea;
-    while (escena == null && (linea = Console.ReadLine()) != null)
+    do
     {
-        escena = Escenas.Correr(Enum.TryParse(linea, out KeyCode tecla) ? tecla : KeyCode.None);
+        escena = Escenas.Correr(Enum.TryParse(linea = Console.ReadLine(), out KeyCode tecla) ? tecla : KeyCode.None);
     }
-    escena ??= Escenas.Correr(KeyCode.None);
+    while (escena == null && linea != null);
 }
 
 public static class Escenas
@@ -43,7 +42,6 @@ public static class Escenas
         tabla[nombre]();
     }
 
-    // Un cuadro de 0,1 s
     public static void Paso()
     {
         if (++cuadros > 20)
@@ -53,7 +51,6 @@ public static class Escenas
         GameObject.Frame(0.1f);
     }
 
-    // La tecla va en el primer cuadro; corre hasta que la escena pida otra o pasen 10 s
     public static string Correr(KeyCode tecla)
     {
         Input.key = tecla;
@@ -77,10 +74,8 @@ public static class Escenas
         var jugador = new GameObject("Jugador");
         jugador.AddComponent<Rigidbody2D>();
         var camara = new GameObject("Camara").AddComponent<CameraController>();
-        camara.transform.position = new Vector3(0, 0, -10);
         camara.player = jugador.transform;
         camara.margen = 2;
-        camara.centroCAM = 1;
         new GameObject("Sonido Fondo").AddComponent<AudioSource>();
         Sonando("Musica").AddComponent<Musica>();
         var jefe = new GameObject("Cangrejo") { tag = "CangreBOSS" };

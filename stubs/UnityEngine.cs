@@ -1,4 +1,4 @@
-// Sustituto mínimo de Unity (UnityEngine): solo lo que llaman los scripts y el anfitrión; no es el motor.
+// Sustituto mínimo de Unity para ejecutar los scripts sin el motor; no es Unity.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -7,16 +7,12 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-    public class Object
-    {
-        public static void Destroy(Object obj) => GameObject.scene.Remove((GameObject)obj);
-    }
+    public class Object { public static void Destroy(Object obj) => GameObject.scene.Remove((GameObject)obj); }
 
     public class GameObject : Object
     {
-        // Objetos de la escena cargada
         public static List<GameObject> scene = new();
-        public string name, tag = "Untagged";
+        public string name, tag;
         public bool active = true;
         public Transform transform;
         List<Component> components = new();
@@ -41,21 +37,17 @@ namespace UnityEngine
             return c;
         }
 
-        // Un cuadro: Start una vez y luego Update en cada script de cada objeto activo
         public static void Frame(float deltaTime)
         {
             Time.deltaTime = deltaTime;
-            foreach (var b in scene.ToList().SelectMany(o => o.components.OfType<MonoBehaviour>()))
+            foreach (var b in scene.ToList().Where(o => o.active).SelectMany(o => o.components.OfType<MonoBehaviour>()))
             {
-                if (b.gameObject.active && b.gameObject)
+                if (!b.started)
                 {
-                    if (!b.started)
-                    {
-                        b.started = true;
-                        b.Call("Start");
-                    }
-                    b.Call("Update");
+                    b.Call("Start");
                 }
+                b.started = true;
+                b.Call("Update");
             }
             Input.key = KeyCode.None;
         }
@@ -73,12 +65,9 @@ namespace UnityEngine
     {
         internal bool started;
 
-        // Sin reloj: la corrutina corre entera de una vez
         public void StartCoroutine(IEnumerator routine)
         {
-            while (routine.MoveNext())
-            {
-            }
+            while (routine.MoveNext()) { }
         }
 
         internal void Call(string method, params object[] args) => GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(this, args);
@@ -109,7 +98,6 @@ namespace UnityEngine.SceneManagement
 
     public static class SceneManager
     {
-        // Escena pedida: la lee el anfitrión
         public static string requested;
 
         public static void LoadScene(string name, LoadSceneMode mode)
