@@ -35,7 +35,7 @@ public class PlataformerEnemy2D : MonoBehaviour
         {
             Cont_Mov = 0;
             Velocidad *= -1;
-            rb.velocity = new Vector2(Velocidad, 0);
+            rb.velocity = new Vector2(-Velocidad, 0);
         }
     }
 

@@ -9,7 +9,8 @@ public class Proyectil : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-
+        rb2d = GetComponent<Rigidbody2D>();
+        rb2d.velocity = new Vector2(Velocidad, 0);
     }
 
     // Update is called once per frame
